@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class distancecount : MonoBehaviour {
+	private float tim;
+	public TextMesh highscore;
+	public TextMesh currentscore;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		currentscore.text = string.Empty + GameOn.dist + " ";
+		highscore.text = string.Empty + PlayerPrefs.GetFloat("distance") + " ";
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class selectmode : MonoBehaviour {
+
+	public string lev;
+	public GameObject loading;
+
+	void Start () {
+		loading.SetActive(false);
+	}
+
+	public virtual void OnMouseDown ()
+	{
+		renderer.material.color = Color.red;
+		
+	}
+
+	
+	public virtual void OnMouseUp ()
+	{
+		renderer.material.color = Color.white;
+		Application.LoadLevel(lev);
+		GameObject loeve  = GameObject.Find("Loading");
+		if (loeve)
+			loading.SetActive(true);
+	}
+}

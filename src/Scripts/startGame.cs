@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class startGame : MonoBehaviour {
+
+	private float tim;
+	public bool autotimer = true;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (autotimer == true)
+		{
+			tim += 1 * Time.deltaTime;
+			if (tim > 3)
+			{
+				tim =0;
+				GameOn.a = true;
+				Destroy(gameObject);
+			}
+		}
+	}
+
+	public virtual void OnMouseUp (){
+		GameOn.a = true;
+		Destroy(gameObject);
+	}
+}
