@@ -11,6 +11,7 @@ public class Player : MonoBehaviour {
 	{
 		if (GameOn.a == true){
 			Tilt();		
+			Tapmode();
 			float move = Input.GetAxis("Horizontal")*70*Time.deltaTime;
 			transform.Translate(move,0,0);
 		}	

@@ -17,8 +17,8 @@ public class stopsound : MonoBehaviour {
 		{
 			PlayerPrefs.SetFloat("vol",1);
 			PlayerPrefs.Save();
-			sound = false;
 		}
+		sound = PlayerPrefs.GetFloat("vol") == 1;
 
 	}
 	
