@@ -110,7 +110,7 @@ public static class Host {
 
 	public static string State () {
 		var player = GameObject.Find("Player");
-		return $"{Application.levels[Application.loadedLevel].name} playing={GameOn.a} over={GameOn.GameOver} x={(int)MathF.Round(player ? player.transform.position.x : 0)}"
+		return $"{Application.levels[Application.loadedLevel].name} playing={GameOn.running} over={GameOn.GameOver} x={(int)MathF.Round(player ? player.transform.position.x : 0)}"
 			+ $" obstacles={GameObject.FindGameObjectsWithTag("obstacles").Length} score={Text("Current")}/{Text("Best")} volume={AudioListener.volume}"
 			+ $" music={GameObject.Find("Music")?.GetComponent<AudioSource>().playing?.name} blood={GameObject.Find("Blood") != null} quit={Application.hasQuit}";
 	}

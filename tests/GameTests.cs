@@ -63,9 +63,9 @@ public class GameTests {
 	public void RunStartsByItselfAfterThreeSeconds () {
 		Host.Load("Game");
 		Play("wait 2.9");
-		Assert.False(GameOn.a);
+		Assert.False(GameOn.running);
 		Play("wait 0.2");
-		Assert.True(GameOn.a);
+		Assert.True(GameOn.running);
 	}
 
 	[Fact]

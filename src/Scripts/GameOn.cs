@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GameOn : MonoBehaviour {
 
-	public static bool a;
+	public static bool running;
 	public static bool GameOver;
 	public static float dist;
 	public static float blockSpeed = 250;
@@ -16,7 +16,7 @@ public class GameOn : MonoBehaviour {
 
 
 	void Start () {
-		a = false;
+		running = false;
 		GameOver = false;
 		tim=0;
 		blockSpeed = 250;
@@ -36,7 +36,7 @@ public class GameOn : MonoBehaviour {
 			}
 		}
 
-		if(a == true)
+		if(running == true)
 		{
 			dist += 1 * Time.deltaTime;
 			colortim += 1 * Time.deltaTime;

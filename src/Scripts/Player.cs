@@ -9,7 +9,7 @@ public class Player : MonoBehaviour {
 	}
 	void Update()
 	{
-		if (GameOn.a == true){
+		if (GameOn.running == true){
 			Tilt();		
 			Tapmode();
 			float move = Input.GetAxis("Horizontal")*70*Time.deltaTime;
@@ -18,7 +18,7 @@ public class Player : MonoBehaviour {
 	}
 
 	public virtual void Tilt(){
-		if (GameOn.a == true){
+		if (GameOn.running == true){
 			
 			if (transform.position.x >-600 && transform.position.x < 600)
 			{
@@ -45,7 +45,7 @@ public class Player : MonoBehaviour {
 	public virtual void OnTriggerEnter(Collider col){
 		if (col.gameObject.tag == "obstacles") {
 			collider.enabled = false;
-			GameOn.a = false;
+			GameOn.running = false;
 			GameOn.GameOver = true;
 			bloodScreen.SetActive(true);
 			Instantiate(Resources.Load("prefs/blast"),transform.position,transform.rotation);
@@ -57,7 +57,7 @@ public class Player : MonoBehaviour {
 	}
 
 	public virtual void Tapmode(){
-		if (GameOn.a == true){	
+		if (GameOn.running == true){	
 			float x = 0;
 			x = Screen.width / 2 ;
 			if (Input.GetMouseButton(0))

@@ -9,7 +9,7 @@ public class back : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey(KeyCode.Escape) && GameOn.a == false)
+		if (Input.GetKey(KeyCode.Escape) && GameOn.running == false)
 			Application.LoadLevel("Home");
 	}
 }

@@ -12,7 +12,7 @@ public class bgloop : MonoBehaviour {
 	
 	void Update () {
 		setposition();
-		if (GameOn.a == true)
+		if (GameOn.running == true)
 		{
 			tim += 1 * Time.deltaTime;
 			if (tim > timlim)

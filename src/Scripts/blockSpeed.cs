@@ -9,7 +9,7 @@ public class blockSpeed : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (GameOn.a == true)
+		if (GameOn.running == true)
 		{
 			transform.Translate (0,0,-GameOn.blockSpeed * Time.deltaTime);
 			if (transform.position.z < -200)

@@ -18,7 +18,7 @@ public class blockSpeed1 : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (GameOn.a == true)
+		if (GameOn.running == true)
 		{
 			Vector3 velocity = rigidbody.velocity;
 			velocity.z = -GameOn.blockSpeed;

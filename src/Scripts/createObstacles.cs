@@ -13,7 +13,7 @@ public class createObstacles : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (GameOn.a == true)
+		if (GameOn.running == true)
 		{
 			tim += 1 * Time.deltaTime;
 			

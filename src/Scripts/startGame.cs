@@ -18,14 +18,14 @@ public class startGame : MonoBehaviour {
 			if (tim > 3)
 			{
 				tim =0;
-				GameOn.a = true;
+				GameOn.running = true;
 				Destroy(gameObject);
 			}
 		}
 	}
 
 	public virtual void OnMouseUp (){
-		GameOn.a = true;
+		GameOn.running = true;
 		Destroy(gameObject);
 	}
 }
