@@ -4,10 +4,10 @@ public class soundchange : MonoBehaviour {
 
 	public float soundnum;
 	void Start () {
-		soundloop.destroysound1 = soundnum;
+		soundloop.soundnum = soundnum;
 	}
 	
 	void Update () {
-		soundloop.destroysound1 = soundnum;
+		soundloop.soundnum = soundnum;
 	}
 }

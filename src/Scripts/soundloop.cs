@@ -6,7 +6,7 @@ public class soundloop : MonoBehaviour {
 	public AudioClip sou2;
 	private float tim1;
 	private float tim2;
-	public static float destroysound1;
+	public static float soundnum;
 
 	// Use this for initialization
 	void Start () {
@@ -19,7 +19,7 @@ public class soundloop : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		if (destroysound1 == 1)
+		if (soundnum == 1)
 		{
 			tim1 += 1;
 			if (tim1 == 1 )
@@ -32,7 +32,7 @@ public class soundloop : MonoBehaviour {
 
 		}
 
-		if (destroysound1 == 2)
+		if (soundnum == 2)
 		{
 			tim2 += 1;
 			if (tim2 == 1 )
