@@ -4,11 +4,11 @@ public class createObstacles : MonoBehaviour {
 
 	public static float timlim = 0.001f;
 	private float tim;
-	private float i;
+	private int nextObstacle;
 	public GameObject[] Obstacles;
 
 	void Start () {
-		i = Random.Range(0,9);
+		nextObstacle = Random.Range(0,9);
 		timlim = 0.001f;
 	}
 	
@@ -20,9 +20,9 @@ public class createObstacles : MonoBehaviour {
 			if (tim > timlim)
 			{
 				tim = 0;
-				Instantiate(Obstacles[(int)i],transform.position,transform.rotation);
+				Instantiate(Obstacles[nextObstacle],transform.position,transform.rotation);
 		
-		i = Random.Range(0,9);
+				nextObstacle = Random.Range(0,9);
 			}
 		}	
 	}
