@@ -58,8 +58,7 @@ public class Player : MonoBehaviour {
 
 	public virtual void Tapmode(){
 		if (GameOn.running == true){	
-			float x = 0;
-			x = Screen.width / 2 ;
+			float x = Screen.width / 2;
 			if (Input.GetMouseButton(0))
 			{
 				if(Input.mousePosition.x > x)

@@ -4,11 +4,8 @@ public class blockSpeed1 : MonoBehaviour {
 	
 	
 	void Start(){
-		float a;
-		
-		a = transform.position.x + Random.Range(-500,500);
 		Vector3 position = transform.position;
-		position.x = a ;
+		position.x += Random.Range(-500,500);
 		transform.position = position;
 		renderer.material.color = new Color(GameOn.col1,GameOn.col2,GameOn.col3,1);
 		

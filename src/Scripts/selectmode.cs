@@ -20,8 +20,7 @@ public class selectmode : MonoBehaviour {
 	{
 		renderer.material.color = Color.white;
 		Application.LoadLevel(lev);
-		GameObject loeve  = GameObject.Find("Loading");
-		if (loeve)
+		if (GameObject.Find("Loading"))
 			loading.SetActive(true);
 	}
 }
