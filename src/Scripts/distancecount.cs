@@ -12,7 +12,7 @@ public class distancecount : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		currentscore.text = string.Empty + GameOn.dist + " ";
-		highscore.text = string.Empty + PlayerPrefs.GetFloat("distance") + " ";
+		currentscore.text = GameOn.dist + " ";
+		highscore.text = PlayerPrefs.GetFloat("distance") + " ";
 	}
 }
