@@ -28,7 +28,7 @@ public class GameOn : MonoBehaviour {
 		if (GameOver == true)
 		{
 			blockSpeed =0;
-			tim += 1 * Time.deltaTime;
+			tim += Time.deltaTime;
 			if (tim >2)
 			{
 				tim=0;
@@ -38,8 +38,8 @@ public class GameOn : MonoBehaviour {
 
 		if(running == true)
 		{
-			dist += 1 * Time.deltaTime;
-			colortim += 1 * Time.deltaTime;
+			dist += Time.deltaTime;
+			colortim += Time.deltaTime;
 			if (colortim >10)
 			{
 				colortim =0;

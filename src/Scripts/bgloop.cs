@@ -14,7 +14,7 @@ public class bgloop : MonoBehaviour {
 		setposition();
 		if (GameOn.running == true)
 		{
-			tim += 1 * Time.deltaTime;
+			tim += Time.deltaTime;
 			if (tim > timlim)
 			{
 				tim = 0;

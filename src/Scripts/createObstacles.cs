@@ -15,7 +15,7 @@ public class createObstacles : MonoBehaviour {
 	void Update () {
 		if (GameOn.running == true)
 		{
-			tim += 1 * Time.deltaTime;
+			tim += Time.deltaTime;
 			
 			if (tim > timlim)
 			{

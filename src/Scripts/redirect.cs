@@ -10,7 +10,7 @@ public class redirect : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		tim += 1 * Time.deltaTime;
+		tim += Time.deltaTime;
 		if (tim > 1)
 		{
 			tim = 0;

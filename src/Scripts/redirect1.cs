@@ -11,7 +11,7 @@ public class redirect1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		tim += 1 * Time.deltaTime;
+		tim += Time.deltaTime;
 		if (tim > 3)
 		{
 			tim = 0;

@@ -14,7 +14,7 @@ public class startGame : MonoBehaviour {
 	void Update () {
 		if (autotimer == true)
 		{
-			tim += 1 * Time.deltaTime;
+			tim += Time.deltaTime;
 			if (tim > 3)
 			{
 				tim =0;
