@@ -15,7 +15,7 @@ public class GameTests {
 	public void StartUpGoesThroughSplashToHome () {
 		Host.Load("Logo");
 		Play("wait 3");
-		Assert.Equal(-1, Screen.sleepTimeout);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Assert.True(GameObject.Find("Logo").transform.eulerAngles.y > 0);
 		Play("wait 0.1");
 		Assert.Equal(1, Application.loadedLevel);

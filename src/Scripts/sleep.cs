@@ -4,7 +4,7 @@ public class sleep : MonoBehaviour {
 
 	void Start () 
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	void Update () {

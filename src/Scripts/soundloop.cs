@@ -14,7 +14,7 @@ public class soundloop : MonoBehaviour {
 		tim1 = 0;
 		tim2 = 0;
 
-		Screen.sleepTimeout=-1;
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 	
 	}
 	
